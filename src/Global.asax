@@ -1,0 +1,1 @@
+<%@ Application Inherits="CarInventory21.WebApiApplication" Language="C#" %>
