@@ -1,4 +1,5 @@
 using CarInventory21.Models;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -29,6 +30,7 @@ namespace CarInventory21.Tests
         [Fact]
         public async Task GetAllCarsAnswersEveryCarAsBson()
         {
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
             var response = await Get("api/car");
             Assert.Equal("application/bson", response.Content.Headers.ContentType.MediaType);
             var cars = await response.Content.ReadAsAsync<Car[]>(bson);
